@@ -9,7 +9,7 @@ namespace BrareVia.UI.DesktopX
 
     using BrareVia.UI.DesktopX.Controller.Configuration;
     using BrareVia.UI.DesktopX.Controller.Connection;
-    using BrareVia.UI.DesktopX.Controller.Connection.ConnectionControllerException;
+    using static BrareVia.UI.DesktopX.Controller.Connection.ConnectionControllerException;
     using BrareVia.UI.DesktopX.Controller.HD;
     using BrareVia.UI.DesktopX.Controller.Master;
     using BrareVia.UI.DesktopX.Controller.Request;

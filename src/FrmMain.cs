@@ -275,7 +275,7 @@ namespace BrareVia.UI.DesktopX
                     if (!req.NewRequest)
                     {
                         // Effettuo il refresh solo per quelle richieste il cui esito non è presente
-                        if (req.ResultCG == RequestCGStatus.NONE || req.ResultCG == RequestCGStatus.PENDING)
+                        if (req.ResultCG == RequestCGStatus.NEW || req.ResultCG == RequestCGStatus.PENDING)
                         {
                             // Effettuo il refresh di uan singola richiesta
                             req.RefreshRequest = true;

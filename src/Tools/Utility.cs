@@ -93,7 +93,7 @@ namespace BrareVia.UI.DesktopX.Tools
         /// <typeparam name="T"></typeparam>
         /// <param name="jsonString"></param>
         /// <returns></returns>
-        public static T JsonDeserialize<T>(string jsonString)
+        public static T JsonDeserialize<T>(this string jsonString)
         {
             // We want to be able to flag any target type (this also works for any .Net managed type)
             var ser = new DataContractJsonSerializer(typeof(T));
