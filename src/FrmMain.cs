@@ -518,6 +518,9 @@ namespace BrareVia.UI.DesktopX
                 // Get the complete stream contents.
                 string responseString = sr.ReadToEnd();
 
+                // Releases the connection; unclosed responses use up the connections to the host.
+                httpWebResp.Close();
+
                 // Prepare a new XmlDocument
                 XmlDocument response = new XmlDocument();
                 response.LoadXml(responseString);
