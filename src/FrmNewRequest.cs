@@ -114,7 +114,7 @@ namespace BrareVia.UI.DesktopX
         {
             String vat = tbVat.Text;
             String taxCode = tbTax.Text;
-            Int32 productCGId = Convert.ToInt32(cbProductsCG.GetItemText(cbProductsCG.SelectedValue));
+            Int32 productCGId = Convert.ToInt32(Convert.ToString(cbProductsCG.SelectedValue));
             String productCGName = cbProductsCG.Text;
             String productCGCode = ProductCGDefault;
             String productCGDays = "";
@@ -181,7 +181,7 @@ namespace BrareVia.UI.DesktopX
                 MessageBox.Show("Attenzione! Il formato del codice fiscale non è corretto.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            if (cbProductsCG.GetItemText(cbProductsCG.SelectedValue) == ProductCGDefault)
+            if (Convert.ToString(cbProductsCG.SelectedValue) == ProductCGDefault)
             {
                 MessageBox.Show("Attenzione! Il prodotto è obbligatorio.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

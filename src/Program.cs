@@ -12,11 +12,12 @@ namespace BrareVia.UI.DesktopX
         [STAThread]
         static void Main()
         {
+            // Scrive nel file di configurazione i valori di default mancanti. It runs first: under
+            // Mono, Windows Forms reads the configuration as it starts, and the values read then stay.
+            ConfigurationController.SetAppSettingsDefaultValue();
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-
-            // Scrive nel file di configurazione i valori di default mancanti
-            ConfigurationController.SetAppSettingsDefaultValue();
 
             // User is set only when the login succeeded; closing the login window ends the program.
             FrmLogin frmLogin = new FrmLogin();

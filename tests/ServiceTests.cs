@@ -134,6 +134,23 @@ namespace BrareVia.UI.DesktopX.Tests
         }
 
         [Fact]
+        public void New_request_form_hands_on_the_chosen_product_with_its_code_and_days()
+        {
+            ProductCGController.SelectProductCGUserEnabled(1, Mario);
+            List<string> created = new List<string>();
+            using (FrmNewRequest form = new FrmNewRequest(Mario))
+            {
+                form.OnRequestCreated += (vat, taxCode, code, days, name, open) => created.Add(vat + "|" + code + "|" + days + "|" + name);
+                Member<TextBox>(form, "tbVat").Text = BETA;
+                Member<ComboBox>(form, "cbProductsCG").SelectedValue = 3;
+
+                Assert.True((bool)Call(form, "IsValid"));
+                Call(form, "InsertRequest");
+            }
+            Assert.Equal(new[] { BETA + "|55320|30|Monitoraggio" }, created);
+        }
+
+        [Fact]
         public void History_of_a_company_lists_the_requests_of_every_user_newest_first()
         {
             using (FrmMain main = OpenMain(Mario))

@@ -57,6 +57,7 @@ namespace BrareVia.UI.DesktopX.Tools
             wsHttpBinding.Security.Transport.Realm = "";
 
             EasyLinkServiceClient webService = new EasyLinkServiceClient(wsHttpBinding, objEndPoint);
+            webService.Endpoint.Behaviors.Add(new NoSynchronizationContextBehavior());
             
             if (ConfigurationController.EasyLinkWSUrl.Contains("https://"))
             {
