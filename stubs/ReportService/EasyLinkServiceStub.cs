@@ -5,7 +5,7 @@ using System.Net;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Text;
-using System.Xml.Linq;
+using BrareVia.UI.DesktopX.Common;
 using BrareVia.UI.DesktopX.EasyLinkService;
 using BrareVia.UI.DesktopX.Framework.Security;
 
@@ -51,15 +51,11 @@ namespace ReportService
             }
         }
 
-        private static byte[] ToBytes(XDocument document)
-        {
-            return Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + document);
-        }
-
         public bool Login(out int userId, out string name, out string surname, out string msg, string userName, string password, string hdSerialNo, string pcName, string idAddress)
         {
-            UserRow user = _store.FindUser(Cryptography.Decrypt(userName), Cryptography.Decrypt(password));
-            Log("Login " + Cryptography.Decrypt(userName) + (user == null ? " refused" : " accepted")
+            string plainUserName = Cryptography.Decrypt(userName);
+            UserRow user = _store.FindUser(plainUserName, Cryptography.Decrypt(password));
+            Log("Login " + plainUserName + (user == null ? " refused" : " accepted")
                 + " (disk " + Cryptography.Decrypt(hdSerialNo) + ", pc " + Cryptography.Decrypt(pcName) + ", ip " + Cryptography.Decrypt(idAddress) + ")");
             userId = user == null ? -1 : user.UserId;
             name = user == null ? string.Empty : user.Name;
@@ -95,7 +91,7 @@ namespace ReportService
         public string GetCervedGroupReportPDF(long requestCode, string username, string password)
         {
             Authenticate("GetCervedGroupReportPDF " + requestCode, username, password);
-            RequestRow row = _store.Select(r => r.RequestCode == requestCode && r.Status == 2).FirstOrDefault();
+            RequestRow row = _store.Select(r => r.RequestCode == requestCode && r.Status == (int)RequestCGStatus.AVAILABLE).FirstOrDefault();
             if (row == null)
                 throw new FaultException("Rapporto " + requestCode + " non disponibile.");
             return ToJson(Convert.ToBase64String(ReportStore.ReportPdf(row)));
@@ -107,9 +103,9 @@ namespace ReportService
             RequestRow row = _store.Get(reportRequestId);
             if (row == null)
             {
-                row = new RequestRow { ReportRequestId = reportRequestId, Status = -1, ErrorNumber = 3, ErrorMessage = "Richiesta " + reportRequestId + " non trovata." };
+                row = new RequestRow { ReportRequestId = reportRequestId, Status = (int)RequestCGStatus.ERROR, ErrorNumber = 3, ErrorMessage = "Richiesta " + reportRequestId + " non trovata." };
             }
-            return ToJson(Convert.ToBase64String(ToBytes(ReportStore.ResultDocument(row))));
+            return ToJson(Convert.ToBase64String(ReportStore.XmlBytes(ReportStore.ResultDocument(row))));
         }
 
         /// <summary>
@@ -135,7 +131,7 @@ namespace ReportService
                 else
                 {
                     RequestRow row = _store.Buy(user, query["vat"], query["tax"], query["prod"]);
-                    byte[] body = ToBytes(ReportStore.ResultDocument(row));
+                    byte[] body = ReportStore.XmlBytes(ReportStore.ResultDocument(row));
                     context.Response.ContentType = "text/xml; charset=utf-8";
                     context.Response.ContentLength64 = body.Length;
                     context.Response.OutputStream.Write(body, 0, body.Length);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Xml.Linq;
+using BrareVia.UI.DesktopX.Common;
 using BrareVia.UI.DesktopX.View.WebService;
 
 namespace ReportService
@@ -110,7 +111,7 @@ namespace ReportService
                     row.RequestCode = FIRST_REQUEST_CODE + row.ReportRequestId;
                     bool deferred = !string.IsNullOrEmpty(row.Product.Days);
                     row.ReadyAt = deferred ? row.SavingDate + _delay : row.SavingDate;
-                    row.Status = 1;
+                    row.Status = (int)RequestCGStatus.PENDING;
                     Refresh(row);
                 }
                 _requests.Add(row);
@@ -120,7 +121,7 @@ namespace ReportService
 
         private static void Fail(RequestRow row, int errorNumber, string errorMessage)
         {
-            row.Status = -1;
+            row.Status = (int)RequestCGStatus.ERROR;
             row.ErrorNumber = errorNumber;
             row.ErrorMessage = errorMessage;
         }
@@ -130,9 +131,9 @@ namespace ReportService
         /// </summary>
         private static void Refresh(RequestRow row)
         {
-            if (row.Status == 1 && DateTime.Now >= row.ReadyAt)
+            if (row.Status == (int)RequestCGStatus.PENDING && DateTime.Now >= row.ReadyAt)
             {
-                row.Status = 2;
+                row.Status = (int)RequestCGStatus.AVAILABLE;
                 row.ReportDate = row.ReadyAt;
                 row.CompanyName = row.Company.CompanyName;
             }
@@ -157,15 +158,22 @@ namespace ReportService
         /// </summary>
         public static XDocument ResultDocument(RequestRow row)
         {
-            string result = row.Status == 0 ? "NEW" : row.Status == 1 ? "IN_PROGRESS" : row.Status == 2 ? "OK" : "KO";
+            RequestELStatus result;
+            switch ((RequestCGStatus)row.Status)
+            {
+                case RequestCGStatus.NEW: result = RequestELStatus.NEW; break;
+                case RequestCGStatus.PENDING: result = RequestELStatus.IN_PROGRESS; break;
+                case RequestCGStatus.AVAILABLE: result = RequestELStatus.OK; break;
+                default: result = RequestELStatus.KO; break;
+            }
             XElement root = new XElement("EasyLinkResult",
                 new XElement("RequestId", row.ReportRequestId),
                 new XElement("RequestCode", row.RequestCode),
                 new XElement("Date", row.SavingDate.ToString("s")),
                 new XElement("ErrorCode", row.ErrorNumber),
                 new XElement("ErrorMessage", row.ErrorMessage),
-                new XElement("Result", result));
-            if (result == "OK")
+                new XElement("Result", result.ToString()));
+            if (result == RequestELStatus.OK)
             {
                 root.Add(new XElement("XML", Convert.ToBase64String(ReportXml(row))));
                 root.Add(new XElement("PDF", Convert.ToBase64String(ReportPdf(row))));
@@ -186,7 +194,15 @@ namespace ReportService
                     new XElement("Days", row.Product.Days)),
                 new XElement("RequestCode", row.RequestCode),
                 new XElement("ReportDate", row.ReportDate.Value.ToString("s")));
-            return Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + report);
+            return XmlBytes(report);
+        }
+
+        /// <summary>
+        /// The UTF-8 text of an XML document, with its declaration.
+        /// </summary>
+        public static byte[] XmlBytes(XNode document)
+        {
+            return Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + document);
         }
 
         /// <summary>
