@@ -149,8 +149,8 @@ namespace BrareVia.UI.DesktopX
                             this.User = User.Create(idUser, this.tbUsername.Text, this.tbPassword.Text, role, agency);
 
                             // The products and report requests are loaded before closing, so any
-                            // exception here lands in the generic catch below and the form stays
-                            // open with User already set.
+                            // exception here lands in the generic catch below, which clears User,
+                            // and the form stays open.
                             this.lbLog.Text = "Recupero dati Cerved Group ...";
 
                             // Memorizzo i prodotti dell'utente in memoria per utilizzarli in fase di stampa
@@ -200,6 +200,7 @@ namespace BrareVia.UI.DesktopX
             }
             catch (Exception ex)
             {
+                this.User = null;
                 this.lbLog.Text = "";
                 Cursor.Current = Cursors.Default;
                 MessageBox.Show(
@@ -296,11 +297,10 @@ namespace BrareVia.UI.DesktopX
         /// </param>
         private void btOptions_Click(object sender, EventArgs e)
         {
-            FrmOptions frmOptions = new FrmOptions();
-
             // Shown modally so the configuration values read by IsValid are up to date when the
             // user returns and presses Login.
-            frmOptions.ShowDialog(this);
+            using (FrmOptions frmOptions = new FrmOptions())
+                frmOptions.ShowDialog(this);
         }
 
         /// <summary>

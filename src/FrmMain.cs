@@ -448,9 +448,11 @@ namespace BrareVia.UI.DesktopX
         private void btOptions_Click(object sender, EventArgs e)
         {
             // Apro la maschera opzioni
-            FrmOptions frm = new FrmOptions();
-            frm.OnOptionsChanged += new FrmOptions.OptionsChanged(frm_OnOptionsChanged);
-            frm.ShowDialog(this);
+            using (FrmOptions frm = new FrmOptions())
+            {
+                frm.OnOptionsChanged += new FrmOptions.OptionsChanged(frm_OnOptionsChanged);
+                frm.ShowDialog(this);
+            }
         }
 
         /// <summary>

@@ -71,8 +71,8 @@ namespace BrareVia.UI.DesktopX
                     {
                         ReportRequestCGView request = requests[0];
                         String requestDate = request.ReportDate.HasValue
-                            ? request.ReportDate.Value.ToString("d", CultureInfo.InvariantCulture)
-                            : request.SavingDate.ToString("d", CultureInfo.InvariantCulture);
+                            ? request.ReportDate.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)
+                            : request.SavingDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
                         String message = "E' già stato richiesto dall'utente " + request.User + " in data " + requestDate + " il rapporto " + request.ProductCGName + ". Si vuole richiedere un nuovo rapporto?";
                         if (MessageBox.Show(message, "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)

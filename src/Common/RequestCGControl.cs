@@ -343,9 +343,11 @@ namespace BrareVia.UI.DesktopX.Common
                     else
                     {
                         // A response without a Result node is shown as failed; ResultCG is not
-                        // changed here.
+                        // changed here. The response is saved as the XML file that the XML button
+                        // opens.
                         ResultEL = RequestELStatus.KO;
                         XML = System.Text.Encoding.Default.GetBytes(resultData.OuterXml);
+                        FileUtility.SaveFile(FileUtility.GetFileName(Vat, TaxCode, RequestCode, ProductCGCode, ProductCGDays, TypeFile.XML), TypeFile.XML, XML);
                     }
                     // Clears the refresh icon for every response that has been parsed, whatever
                     // its result.

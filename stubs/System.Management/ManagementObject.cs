@@ -1,7 +1,7 @@
 // Stand-in for WMI's System.Management, which Mono does not implement. It declares only what
 // Controller/HD/HardDiskController calls: a ManagementObject built from a Win32_LogicalDisk path,
-// Get() and the string indexer. The values come from this machine: the file system mounted on /,
-// the machine's name and a volume serial number derived from /etc/machine-id.
+// Get(), the string indexer and Dispose(). The values come from this machine: the file system
+// mounted on /, the machine's name and a volume serial number derived from /etc/machine-id.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObject
+    public class ManagementObject : ComponentModel.Component
     {
         private readonly string _path;
         private readonly Dictionary<string, object> _properties = new Dictionary<string, object>();

@@ -15,20 +15,22 @@ namespace BrareVia.UI.DesktopX.Controller.HD
             if (string.IsNullOrEmpty(driveLetter))
                 driveLetter = "C";
 
-            ManagementObject driveInfo = new ManagementObject("Win32_LogicalDisk.DeviceID=\"" + driveLetter + ":\"");
-            driveInfo.Get();
+            using (ManagementObject driveInfo = new ManagementObject("Win32_LogicalDisk.DeviceID=\"" + driveLetter + ":\""))
+            {
+                driveInfo.Get();
 
-            return Model.HD.HardDisk.Create(
-                    driveInfo["Caption"].ToString(),
-                    driveInfo["Description"].ToString(),
-                    driveInfo["DeviceID"].ToString(),
-                    (uint)driveInfo["DriveType"],
-                    driveInfo["FileSystem"].ToString(),
-                    driveInfo["Name"].ToString(),
-                    driveInfo["SystemName"].ToString(),
-                    driveInfo["VolumeName"].ToString(),
-                    driveInfo["VolumeSerialNumber"].ToString(),
-                    driveLetter);
+                return Model.HD.HardDisk.Create(
+                        driveInfo["Caption"].ToString(),
+                        driveInfo["Description"].ToString(),
+                        driveInfo["DeviceID"].ToString(),
+                        (uint)driveInfo["DriveType"],
+                        driveInfo["FileSystem"].ToString(),
+                        driveInfo["Name"].ToString(),
+                        driveInfo["SystemName"].ToString(),
+                        driveInfo["VolumeName"].ToString(),
+                        driveInfo["VolumeSerialNumber"].ToString(),
+                        driveLetter);
+            }
         }
     }
 }

@@ -23,7 +23,9 @@ namespace BrareVia.UI.DesktopX.Controller.Security
                 catch (Exception ex)
                 {
                     // Any exception, including a transport fault, becomes a failed login. The
-                    // exception message goes to msg and userId is set to -1.
+                    // exception message goes to msg and userId is set to -1. The client is
+                    // aborted, so disposing a faulted channel does not throw.
+                    webService.Abort();
                     msg = ex.Message;
                     userId = -1;
                     name = string.Empty;

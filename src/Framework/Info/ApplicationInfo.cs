@@ -30,9 +30,9 @@ namespace BrareVia.UI.DesktopX.Framework.Info
                     if (titleAttribute.Title.Length > 0)
                         return titleAttribute.Title;
                 }
-                // Falls back to the file name of the executing assembly, not the caller's.
+                // Falls back to the file name of the calling assembly.
                 // CodeBase is a URI, so only the final name part is used.
-                return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);
+                return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetCallingAssembly().CodeBase);
             }
         }
         public static string ProductName

@@ -1,8 +1,7 @@
 namespace BrareVia.UI.DesktopX.View.WebService
 {
     /// <summary>
-    /// Built by the JSON serializer; the protected constructor does not stop
-    /// DataContractJsonSerializer from creating it.
+    /// Built by the JSON serializer, which needs the public parameterless constructor.
     /// </summary>
     public class ProductCGView
     {
@@ -48,7 +47,7 @@ namespace BrareVia.UI.DesktopX.View.WebService
         /// <summary>
         /// Costruttore
         /// </summary>
-        protected ProductCGView()
+        public ProductCGView()
         {
             // nothing to do.
         }

@@ -142,7 +142,7 @@ namespace BrareVia.UI.DesktopX.View.WebService
         /// <summary>
         /// Costruttore
         /// </summary>
-        protected ReportRequestCGView()
+        public ReportRequestCGView()
         {
             // nothing to do.
         }
