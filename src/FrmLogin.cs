@@ -133,8 +133,8 @@ namespace BrareVia.UI.DesktopX
                         // Placeholders for the out parameters of Login; they are only meaningful
                         // when Login returns true.
                         int idUser = -1;
-                        string role = string.Empty;
-                        string agency = string.Empty;
+                        string name = string.Empty;
+                        string surname = string.Empty;
 
                         this.lbLog.Text = "Autenticazione in corso ...";
 
@@ -143,10 +143,10 @@ namespace BrareVia.UI.DesktopX
                         Global.IPAddress = Utility.GetIPAddress();
 
                         // Se la procedura restituisce true, effettuo il login
-                        if (AuthenticationController.Login(this.tbUsername.Text, this.tbPassword.Text, Global.HardDiskDrive.VolumeSerialNumber, Global.HardDiskDrive.SystemName, Global.IPAddress, out idUser, out role, out agency, out errors))
+                        if (AuthenticationController.Login(this.tbUsername.Text, this.tbPassword.Text, Global.HardDiskDrive.VolumeSerialNumber, Global.HardDiskDrive.SystemName, Global.IPAddress, out idUser, out name, out surname, out errors))
                         {
                             // Istanzio l'utente in memoria
-                            this.User = User.Create(idUser, this.tbUsername.Text, this.tbPassword.Text, role, agency);
+                            this.User = User.Create(idUser, this.tbUsername.Text, this.tbPassword.Text, name, surname);
 
                             // The products and report requests are loaded before closing, so any
                             // exception here lands in the generic catch below, which clears User,

@@ -51,12 +51,12 @@ namespace ReportService
             }
         }
 
-        public bool Login(out int userId, out string name, out string surname, out string msg, string userName, string password, string hdSerialNo, string pcName, string idAddress)
+        public bool Login(out int userId, out string name, out string surname, out string msg, string userName, string password, string hdSerialNo, string pcName, string ipAddress)
         {
             string plainUserName = Cryptography.Decrypt(userName);
             UserRow user = _store.FindUser(plainUserName, Cryptography.Decrypt(password));
             Log("Login " + plainUserName + (user == null ? " refused" : " accepted")
-                + " (disk " + Cryptography.Decrypt(hdSerialNo) + ", pc " + Cryptography.Decrypt(pcName) + ", ip " + Cryptography.Decrypt(idAddress) + ")");
+                + " (disk " + Cryptography.Decrypt(hdSerialNo) + ", pc " + Cryptography.Decrypt(pcName) + ", ip " + Cryptography.Decrypt(ipAddress) + ")");
             userId = user == null ? -1 : user.UserId;
             name = user == null ? string.Empty : user.Name;
             surname = user == null ? string.Empty : user.Surname;

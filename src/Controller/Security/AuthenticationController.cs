@@ -11,14 +11,14 @@ namespace BrareVia.UI.DesktopX.Controller.Security
     /// </summary>
     public static class AuthenticationController
     {
-        public static bool Login(string username, string password, string hdSerialNo, string pcName, string idAddress, out int userId, out string name, out string surname, out string msg)
+        public static bool Login(string username, string password, string hdSerialNo, string pcName, string ipAddress, out int userId, out string name, out string surname, out string msg)
         {
             using (EasyLinkServiceClient webService = Utility.GetWebService())
             {
                 try
                 {
                     return webService.Login(out userId, out name, out surname, out msg,
-                                            Cryptography.Encrypt(username), Cryptography.Encrypt(password), Cryptography.Encrypt(hdSerialNo), Cryptography.Encrypt(pcName), Cryptography.Encrypt(idAddress));
+                                            Cryptography.Encrypt(username), Cryptography.Encrypt(password), Cryptography.Encrypt(hdSerialNo), Cryptography.Encrypt(pcName), Cryptography.Encrypt(ipAddress));
                 }
                 catch (Exception ex)
                 {
