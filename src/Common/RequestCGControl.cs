@@ -42,7 +42,7 @@ namespace BrareVia.UI.DesktopX.Common
         public int? ReportRequestId { get; set; }
         public string CustomerName { get; set; }
 
-        protected string ProductGGName
+        protected string ProductCGName
         {
             set { lbProductName.Text = value; }
         }
@@ -161,7 +161,7 @@ namespace BrareVia.UI.DesktopX.Common
                 Vat = vat;
                 TaxCode = taxCode;
                 CustomerName = customerName;
-                ProductGGName = productCGName;
+                ProductCGName = productCGName;
                 ProductCGCode = productCGCode; 
                 DateRequest = dateRequest;
                 OpenFileRequest = openFileRequest;
@@ -213,7 +213,7 @@ namespace BrareVia.UI.DesktopX.Common
                 Vat = vat;
                 TaxCode = taxCode;
                 CustomerName = customerName;
-                ProductGGName = productCGName;
+                ProductCGName = productCGName;
                 ProductCGCode = productCGCode;
                 ProductCGDays = productCGDays;
                 DateRequest = dateRequest;
@@ -393,10 +393,10 @@ namespace BrareVia.UI.DesktopX.Common
                             lbCustomerName.Text = CustomerName;
                             ResultEL = RequestELStatus.OK;
                             ResultCG = RequestCGStatus.AVAILABLE;
-                            var reportReqestId = resultData.ReportRequestId;
+                            var reportRequestId = resultData.ReportRequestId;
                             // The report must be fetched again here, because the status row
                             // carries no report content.
-                            var data = ReportRequestCGController.GetReportRequestEasyLinkXML(reportReqestId, _User);
+                            var data = ReportRequestCGController.GetReportRequestEasyLinkXML(reportRequestId, _User);
                             var xmlDocumentHeader = Tools.Utility.LoadXmlDocument(data);
 
                             //PDF
