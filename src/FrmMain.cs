@@ -144,7 +144,7 @@ namespace BrareVia.UI.DesktopX
             }
 
             // Carico tutti i report
-            foreach (var report in BrareVia.UI.DesktopX.Controller.Request.ReportRequestCGController.ReportRequestCGCollection)
+            foreach (var report in ReportRequestCGController.ReportRequestCGCollection)
             {
                 string descr = string.Empty;
                 RequestELStatus statusEl = RequestELStatus.NEW;
@@ -228,7 +228,7 @@ namespace BrareVia.UI.DesktopX
             try
             {
                 // Eseguo lo Store
-                BrareVia.UI.DesktopX.Controller.Request.ReportRequestCGController.SelectReportRequestCG(_User.UserId, _User);
+                ReportRequestCGController.SelectReportRequestCG(_User.UserId, _User);
 
                 // Ricarico le richieste
                 LoadReportRequest();
@@ -406,16 +406,11 @@ namespace BrareVia.UI.DesktopX
                 if (req.NewRequest)
                 {
                     // Effettuo l'acquisto asincrono del report
-                    string vat = req.Vat;
-                    string taxCode = req.TaxCode;
-                    string prodCGCode = req.ProductCGCode;
-                    string prodCGDays = req.ProductCGDays;
-
                     // This call runs on the worker thread and can block for up to the 5-minute
                     // request timeout.
-                    XmlDocument res = BuyReportHttp(vat, taxCode, prodCGCode, prodCGDays);
+                    XmlDocument res = BuyReportHttp(req.Vat, req.TaxCode, req.ProductCGCode, req.ProductCGDays);
 
-                    e.Result = new RequestCGResult(((RequestCGControl)e.Argument), res, null);
+                    e.Result = new RequestCGResult(req, res, null);
                 }
                 else
                 {
@@ -425,16 +420,14 @@ namespace BrareVia.UI.DesktopX
                         Thread.Sleep(2500);
 
                         // Recupro la richiesta, eseguo la store
-                        int reportRequestId;
                         // A request without an id is looked up as id 0.
-                        reportRequestId = req.ReportRequestId ?? 0;
-                        ReportRequestCGView reportCGView = BrareVia.UI.DesktopX.Controller.Request.ReportRequestCGController.GetReportRequestCG(reportRequestId, _User);
+                        ReportRequestCGView reportCGView = ReportRequestCGController.GetReportRequestCG(req.ReportRequestId ?? 0, _User);
 
-                        e.Result = new RequestCGResult(((RequestCGControl)e.Argument), null, reportCGView);
+                        e.Result = new RequestCGResult(req, null, reportCGView);
                     }
                     else
                     {
-                        e.Result = new RequestCGResult(((RequestCGControl)e.Argument), null, null);
+                        e.Result = new RequestCGResult(req, null, null);
                     }
                 }
             }
@@ -472,13 +465,6 @@ namespace BrareVia.UI.DesktopX
         {
             try
             {
-                string userName = _User.UserName;
-                string password = _User.Password;
-                string vat = vatCode;
-                string tax = taxCode;
-                string product = productCode;
-                string days = productDays;
-
                 string completeUrl = string.Empty;
                 string queryString = string.Empty;
 
@@ -486,10 +472,10 @@ namespace BrareVia.UI.DesktopX
                 completeUrl = ConfigurationController.EasyLinkUrl;
 
                 // Query String
-                queryString += (!string.IsNullOrEmpty(vat)) ? "&vat=" + vat : string.Empty;
-                queryString += (!string.IsNullOrEmpty(tax)) ? "&tax=" + tax : string.Empty;
-                queryString += (!string.IsNullOrEmpty(product)) ? "&prod=" + product : string.Empty;
-                queryString += (!string.IsNullOrEmpty(days)) ? "&days=" + days : string.Empty;
+                queryString += (!string.IsNullOrEmpty(vatCode)) ? "&vat=" + vatCode : string.Empty;
+                queryString += (!string.IsNullOrEmpty(taxCode)) ? "&tax=" + taxCode : string.Empty;
+                queryString += (!string.IsNullOrEmpty(productCode)) ? "&prod=" + productCode : string.Empty;
+                queryString += (!string.IsNullOrEmpty(productDays)) ? "&days=" + productDays : string.Empty;
 
                 // Url completo
                 if (!string.IsNullOrEmpty(queryString))
@@ -501,7 +487,7 @@ namespace BrareVia.UI.DesktopX
                 HttpWebRequest requestObj = (HttpWebRequest)WebRequest.Create(url);
 
                 // Gets the bytes from the Credentials
-                string mergedCredentials = userName + ":" + password;
+                string mergedCredentials = _User.UserName + ":" + _User.Password;
                 byte[] arrUserPwd = System.Text.Encoding.UTF8.GetBytes(mergedCredentials);
                 string encodedCredentials = Convert.ToBase64String(arrUserPwd);
                 // The Basic header is built by hand, so the credentials go out on the first
