@@ -31,26 +31,23 @@ namespace BrareVia.UI.DesktopX.Tools
                 // directory gives DirectoryNotFoundException, a locked file gives IOException.
                 File.WriteAllBytes(fileName, file);
             }
-            catch (DirectoryNotFoundException ex)
+            catch (DirectoryNotFoundException)
             {
                 //Path non trovato.
-                string errorContext = ex.Message;
                 // DirectoryNotFoundException must be caught before IOException because it derives
                 // from it.
                 MessageBox.Show("Attenzione! Impossibile trovare il percorso '" + folder + "'. \r\n \r\nSi prega di modificare la directory di salvataggio dal menù opzioni.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            catch (IOException ex)
+            catch (IOException)
             {
                 //File già aperto
-                string errorContext = ex.Message;
                 MessageBox.Show("Attenzione! Impossibile aprire il file perchè già in uso. \r\n \r\nSi prega di chiudere il file.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            catch (UnauthorizedAccessException ex)
+            catch (UnauthorizedAccessException)
             {
                 //Accesso negato
-                string errorContext = ex.Message;
                 MessageBox.Show("Attenzione! Accesso al percorso '" + folder + "' negato. \r\n \r\nSi prega di modificare la directory di salvataggio dal menù opzioni.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -76,25 +73,22 @@ namespace BrareVia.UI.DesktopX.Tools
                 // Win32Exception, which falls to the general handler.
                 Process.Start(fileName);
             }
-            catch (DirectoryNotFoundException ex)
+            catch (DirectoryNotFoundException)
             {
                 //Path non trovato.
-                string errorContext = ex.Message;
                 MessageBox.Show("Attenzione! Impossibile trovare il percorso '" + folder + "'. \r\n \r\nSi prega di modificare la directory di salvataggio dal menù opzioni.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            catch (IOException ex)
+            catch (IOException)
             {
                 //File già aperto
-                string errorContext = ex.Message;
                 // This branch returns by falling through, which has the same effect as the
                 // explicit returns.
                 MessageBox.Show("Attenzione! Impossibile aprire il file perchè già in uso. \r\n \r\nSi prega di chiudere il file.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (UnauthorizedAccessException ex)
+            catch (UnauthorizedAccessException)
             {
                 //Accesso negato
-                string errorContext = ex.Message;
                 MessageBox.Show("Attenzione! Accesso al percorso '" + folder + "' negato. \r\n \r\nSi prega di modificare la directory di salvataggio dal menù opzioni.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -53,7 +53,7 @@ namespace BrareVia.UI.DesktopX.Controller.Configuration
                 if (System.Configuration.ConfigurationManager.AppSettings["RememberPassword"] == "1")
                     return true;
                 else
-                    return false;;
+                    return false;
             }
             set
             {

@@ -43,14 +43,12 @@ namespace BrareVia.UI.DesktopX.Controller.Master
             // channel can itself throw.
             using (EasyLinkServiceClient webService = Utility.GetWebService())
             {
-                List<ProductCGView> productCGCollection = new List<ProductCGView>();
                 // User name and password are encrypted before sending. The service replies with a
                 // JSON array of products.
                 string resCGPrd = webService.SelectCervedProductUserEnabled(userId, Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password));
-                productCGCollection = Utility.JsonDeserialize<List<ProductCGView>>(resCGPrd);
                 // Replaces the shared list only after deserialization succeeds; if the call or
                 // parse throws, the old list stays.
-                ProductCGCollection = productCGCollection;
+                ProductCGCollection = Utility.JsonDeserialize<List<ProductCGView>>(resCGPrd);
             }
         }
     }

@@ -27,12 +27,10 @@ namespace BrareVia.UI.DesktopX.Controller.Request
         {
             using (EasyLinkServiceClient service = Utility.GetWebService())
             {
-                List<ReportRequestCGView> result = new List<ReportRequestCGView>();
                 int lastRequestNumber = Configuration.ConfigurationController.LastRequestNumber;
                 string jsonResult = service.SelectCervedReporRequest(userId, lastRequestNumber,
                     Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password));
-                result = jsonResult.JsonDeserialize<List<ReportRequestCGView>>();
-                ReportRequestCGCollection = result;
+                ReportRequestCGCollection = jsonResult.JsonDeserialize<List<ReportRequestCGView>>();
             }
         }
 
@@ -40,11 +38,9 @@ namespace BrareVia.UI.DesktopX.Controller.Request
         {
             using (EasyLinkServiceClient service = Utility.GetWebService())
             {
-                List<ReportRequestCGView> result = new List<ReportRequestCGView>();
                 string jsonResult = service.SelectCervedReporRequestHistory(vat, taxCode,
                     Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password));
-                result = jsonResult.JsonDeserialize<List<ReportRequestCGView>>();
-                return result;
+                return jsonResult.JsonDeserialize<List<ReportRequestCGView>>();
             }
         }
 
@@ -52,11 +48,9 @@ namespace BrareVia.UI.DesktopX.Controller.Request
         {
             using (EasyLinkServiceClient service = Utility.GetWebService())
             {
-                ReportRequestCGView result = null;
                 string jsonResult = service.GetCervedReporRequest(reportRequestId,
                     Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password));
-                result = jsonResult.JsonDeserialize<ReportRequestCGView>();
-                return result;
+                return jsonResult.JsonDeserialize<ReportRequestCGView>();
             }
         }
 
@@ -64,9 +58,8 @@ namespace BrareVia.UI.DesktopX.Controller.Request
         {
             using (EasyLinkServiceClient service = Utility.GetWebService())
             {
-                byte[] result = Convert.FromBase64String(service.GetCervedGroupReportPDF(requestCode,
-                    Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password)).JsonDeserialize<string>()); ;
-                return result;
+                return Convert.FromBase64String(service.GetCervedGroupReportPDF(requestCode,
+                    Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password)).JsonDeserialize<string>());
             }
         }
 
@@ -74,9 +67,8 @@ namespace BrareVia.UI.DesktopX.Controller.Request
         {
             using (EasyLinkServiceClient service = Utility.GetWebService())
             {
-                byte[] result = Convert.FromBase64String(service.GetCervedGroupReportEasyLinkXML(reportRequestId,
-                    Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password)).JsonDeserialize<string>()); ;
-                return result;
+                return Convert.FromBase64String(service.GetCervedGroupReportEasyLinkXML(reportRequestId,
+                    Cryptography.Encrypt(user.UserName), Cryptography.Encrypt(user.Password)).JsonDeserialize<string>());
             }
         }
     }
