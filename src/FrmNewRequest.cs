@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using BrareVia.UI.DesktopX.Common;
 using BrareVia.UI.DesktopX.Controller.Master;
 using BrareVia.UI.DesktopX.Controller.Request;
 using BrareVia.UI.DesktopX.Framework.Security;
@@ -84,9 +85,9 @@ namespace BrareVia.UI.DesktopX
                             message = "Si vuole recuperare il rapporto " + request.ProductCGName + " richiesto dall'utente " + request.User + " in data " + requestDate + "?";
                             if (MessageBox.Show(message, "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                             {
-                                if (request.Status == 2)
+                                if ((RequestCGStatus)request.Status == RequestCGStatus.AVAILABLE)
                                     RetrieveRequest(request);
-                                else if (request.Status == -1)
+                                else if ((RequestCGStatus)request.Status == RequestCGStatus.ERROR)
                                     MessageBox.Show("Attenzione! Impossibile recuperare il rapporto.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 else
                                     MessageBox.Show("Attenzione! Il rapporto è in stato di richiesta, riprovare successivamente.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -145,8 +146,7 @@ namespace BrareVia.UI.DesktopX
             }
             else
             {
-                Int32 reportRequestId = request.ReportRequestId;
-                byte[] result = ReportRequestCGController.GetReportRequestEasyLinkXML(reportRequestId, _User);
+                byte[] result = ReportRequestCGController.GetReportRequestEasyLinkXML(request.ReportRequestId, _User);
                 System.Xml.XmlDocument xml = Tools.Utility.LoadXmlDocument(result);
                 System.Xml.XmlNode xmlNode = xml.SelectSingleNode("//PDF");
                 Byte[] fileContentPDF = System.Convert.FromBase64String(xmlNode.InnerText);
