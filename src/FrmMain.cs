@@ -574,7 +574,7 @@ namespace BrareVia.UI.DesktopX
             try
             {
                 // Recupero tutti i controlli di tipo RequestCGControl
-                var matchQuery = from RequestCGControl req in fpMain.Controls.OfType<RequestCGControl>()
+                var matchQuery = from req in fpMain.Controls.OfType<RequestCGControl>()
                                  where req.CustomerName != null && req.CustomerName.ToUpper().Contains(tbSearchText.Text != string.Empty ? tbSearchText.Text.ToUpper() : req.CustomerName.ToUpper())
                                                                 || req.Vat != null && req.Vat.ToUpper().Contains(tbSearchText.Text != string.Empty ? tbSearchText.Text.ToUpper() : req.Vat.ToUpper())
                                                                 || req.TaxCode != null && req.TaxCode.ToUpper().Contains(tbSearchText.Text != string.Empty ? tbSearchText.Text.ToUpper() : req.TaxCode.ToUpper())
